@@ -213,10 +213,6 @@ namespace GallaLio
       }
       this.root_ui.Focus();
     }
-    private string shell_quote(string value)
-    {
-      return "'" + (value ?? "").Replace("'", "'\\''") + "'";
-    }
     private void cgi_go_Click(object sender, EventArgs e)
     {
       bInterruptCommand = false;

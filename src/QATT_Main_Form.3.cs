@@ -599,14 +599,6 @@ namespace GallaLio
             go_reget_file_list = 1;
             go_renew_list = 1;
         }
-        /// <summary>
-        /// This wraps a value in single quotes and turns each embedded ' into '\'' . For example,
-        /// a'b becomes 'a'\''b'. Null becomes ''.
-        /// </summary>
-        string shell_quote(string strValue)
-        {
-            return "'" + (strValue ?? "").Replace("'", "'\\''") + "'";
-        }
         void nas_ip_KeyDown(object sender, KeyEventArgs e)
         {
            if (e.KeyCode == Keys.Return)
@@ -1017,6 +1009,11 @@ namespace GallaLio
             {
                 e.Cancel = true;
             }
+        }
+
+        void ct_open_Click(object sender, EventArgs e)
+        {
+            lets_open_nas();
         }
 
         void ct_close_Click(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace GallaLio
 		/// '\'' (close, escaped quote, reopen), so "a'b" is sent as 'a'\''b'. A null value becomes
 		/// an empty quoted argument, so the command keeps its argument count.
 		/// </summary>
-		static string shell_quote(string value)
+		string shell_quote(string value)
 		{
 			if (value == null)
 			{
@@ -148,9 +148,8 @@ namespace GallaLio
 						else if (!schedule_sent_update.Contains("No"))
 						{
 							// The other values are split at '-' and the two parts are swapped into
-							// a date format string. This branch sets only schedule_watch_update,
-							// so schedule_sent_update keeps the raw cell text for the setcfg call.
-							schedule_watch_update = schedule_exe_date.Value.ToString(schedule_sent_update.Split('-')[1] +  "-" + schedule_sent_update.Split('-')[0]);
+							// a date format string, the same value watch_these_nas sends.
+							schedule_sent_update = schedule_exe_date.Value.ToString(schedule_sent_update.Split('-')[1] +  "-" + schedule_sent_update.Split('-')[0]);
 						}
 
 						schedule_sent_initial = schedule_nas_list.CheckedItems[i].SubItems[4].Text;
@@ -481,6 +480,58 @@ namespace GallaLio
 			schedule_count_down.Enabled = false;
 			schedule_test_checked.Enabled = true;
 		}
+		/// <summary>
+		/// Runs schedule_test_ip for one unit and waits for it, so the shared schedule_* fields
+		/// hold this unit's results when it returns.
+		/// </summary>
+		void schedule_test_one(string test_ip, string test_pwd)
+		{
+			schedule_back_test_ip = test_ip;
+			schedule_back_test_pwd = test_pwd;
+			schedule_test_ip.RunWorkerAsync();
+			while (schedule_test_ip.IsBusy)
+			{
+				just_wait();
+			}
+		}
+
+		/// <summary>
+		/// Columns: number, IP, password, update ("No", "fwver-OnDay" or "fwver-yyyyMMdd"),
+		/// initial, curtail ("No" or the size), status and the watch mark.
+		/// </summary>
+		void schedule_add_Click(object sender, EventArgs e)
+		{
+			string update = schedule_update.Text;
+			if (update == "OnDay")
+			{
+				update = schedule_fwver.Text + "-OnDay";
+			}
+			if (update == "Manual")
+			{
+				update = schedule_fwver.Text + "-" + schedule_build.Value.ToString("yyyyMMdd");
+			}
+			string number = (schedule_nas_list.Items.Count + 1).ToString();
+			ListViewItem row = schedule_nas_list.Items.Add(number, number, 0);
+			row.SubItems.Add(schedule_ip.Text);
+			row.SubItems.Add(schedule_pwd.Text);
+			row.SubItems.Add(update);
+			row.SubItems.Add(schedule_initial.Text);
+			row.SubItems.Add(schedule_curtail.Text == "No" ? "No" : schedule_size.Value.ToString());
+			row.SubItems.Add("Ready");
+			row.SubItems.Add("0");
+			row.Checked = true;
+			save_a_listview(schedule_nas_list);
+		}
+
+		void schedule_remove_Click(object sender, EventArgs e)
+		{
+			foreach (ListViewItem row in schedule_nas_list.SelectedItems)
+			{
+				row.Remove();
+			}
+			save_a_listview(schedule_nas_list);
+		}
+
 		void schedule_help_Click(object sender, EventArgs e)
 		{
 			MessageBox.Show("Sorry, Not Avaliable Yet.");

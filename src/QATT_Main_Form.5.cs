@@ -240,14 +240,6 @@ namespace GallaLio
             scp.Close();
         }
 
-        private static string shell_quote(string value)
-        {
-            // Wraps the value in single quotes and turns each embedded quote into '\'' so the
-            // shell reads it as one literal word. Example: it's becomes 'it'\''s'. Null becomes
-            // ''.
-            return "'" + (value ?? "").Replace("'", "'\\''") + "'";
-        }
-
         private void reboot_nas()
         {
             wd = "Rebooting NAS...";
@@ -368,6 +360,33 @@ namespace GallaLio
         {
             save_a_listview(smart_criteria);
             MessageBox.Show("Saved.");
+        }
+
+        /// <summary>
+        /// Adds the ID with its value and raw, or changes the row that already has that ID.
+        /// </summary>
+        private void smart_set_apply_Click(object sender, EventArgs e)
+        {
+            string id = smart_set_id.Value.ToString();
+            if (smart_criteria.Items.ContainsKey(id))
+            {
+                smart_criteria.Items[id].SubItems[1].Text = smart_set_value.Value.ToString();
+                smart_criteria.Items[id].SubItems[2].Text = smart_set_raw.Value.ToString();
+            }
+            else
+            {
+                ListViewItem row = smart_criteria.Items.Add(id, id, 0);
+                row.SubItems.Add(smart_set_value.Value.ToString());
+                row.SubItems.Add(smart_set_raw.Value.ToString());
+            }
+        }
+
+        private void smart_set_del_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem row in smart_criteria.SelectedItems)
+            {
+                row.Remove();
+            }
         }
 
         void save_a_listview(ListView the_listview)
@@ -524,7 +543,7 @@ namespace GallaLio
             if (pFirmwareImageFiles == null) return;
 
             //get newest folder
-            string imageFolder = string.Format(@"\\172.17.21.5\pub\daily_build\{0}\{1}\{2}", DateTime.Today.ToString("yyyy"), CultureInfo.CreateSpecificCulture("en-US").DateTimeFormat.GetMonthName(DateTime.Today.Month).Substring(0, 3), DateTime.Today.ToString("dd"));
+            string imageFolder = Path.Combine(ZENRATEC_Testing_Assistant.Properties.Settings.Default.DailyBuildFolder, DateTime.Today.ToString("yyyy"), CultureInfo.CreateSpecificCulture("en-US").DateTimeFormat.GetMonthName(DateTime.Today.Month).Substring(0, 3), DateTime.Today.ToString("dd"));
             if (!Directory.Exists(imageFolder)) return;
 
             //get system infomation
@@ -555,6 +574,44 @@ namespace GallaLio
             // select latest one by default
             if (pFirmwareImageFiles.Items.Count > 0)
                 pFirmwareImageFiles.SelectedIndex = pFirmwareImageFiles.Items.Count - 1;
+        }
+
+        /// <summary>
+        /// Sets cgi_that_file and cgi_version_got to the newest mission list in the folder, by the
+        /// number after "_v" in its name; none found leaves "" and 0.
+        /// </summary>
+        private void lets_go_find_new_cgi_list(string folder)
+        {
+            cgi_that_file = "";
+            cgi_version_got = 0;
+            if (!Directory.Exists(folder)) return;
+            foreach (string file in Directory.GetFiles(folder, "cgi_mission_list_v*.txt"))
+            {
+                int version;
+                if (int.TryParse(Path.GetFileNameWithoutExtension(file).Split('v').Last(), out version) && version > cgi_version_got)
+                {
+                    cgi_version_got = version;
+                    cgi_that_file = file;
+                }
+            }
+        }
+
+        private void cgi_update_Click(object sender, EventArgs e)
+        {
+            lets_go_find_new_cgi_list(cgi_mission_source.Text);
+            if (cgi_version_got > cgi_really_version)
+            {
+                cgi_really_file = Path.Combine("Configs", Path.GetFileName(cgi_that_file));
+                File.Copy(cgi_that_file, cgi_really_file, true);
+                cgi_really_version = cgi_version_got;
+                label41.Text = cgi_really_file;
+                load_cgi_cmd_list();
+                MessageBox.Show("Mission list updated to version " + cgi_really_version + ".");
+            }
+            else
+            {
+                MessageBox.Show("No newer mission list found.");
+            }
         }
 
         private void btnInterruptCommand_Click(object sender, EventArgs e)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using Tamir.SharpSSH;
+using Tamir.SharpSsh;
 using System.Threading;
 using System.IO;
 using System.Diagnostics;
@@ -169,6 +169,29 @@ namespace GallaLio
             int b = quick_tool_list.Items.Count;
             quick_tool_list.Items.Add(add_item);
             quick_tool_list.Items[b].ImageKey = add_item;
+        }
+
+        /// <summary>
+        /// Opens the page captioned with the tool's name; main_tab_control_Selecting still decides
+        /// whether the page may be shown.
+        /// </summary>
+        private void quick_tool_list_ItemActivate(object sender, EventArgs e)
+        {
+            string tool = quick_tool_list.SelectedItems[0].Text;
+            if (tool == "KLog Analyzer")
+            {
+                run_klog_analyzer();
+                return;
+            }
+            foreach (TabPage page in main_tab_control.TabPages)
+            {
+                if (page.Text == tool)
+                {
+                    main_tab_control.SelectedTab = page;
+                    return;
+                }
+            }
+            MessageBox.Show("Sorry, Not Avaliable Yet.");
         }
 
         private void show_guide(string guide_text)

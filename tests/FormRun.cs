@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GallaLio;
+
+namespace ZENRATEC_Testing_Assistant.Tests
+{
+    /// <summary>
+    /// Runs the real form in a message loop, as Main does. A job runs from a timer while the loop
+    /// pumps; with a login, lets_open_nas (which returns only after logout) runs from another
+    /// timer. Dialogs are answered by Answer, message boxes are closed and their texts kept.
+    /// </summary>
+    class FormRun
+    {
+        public const string NasIp = "127.0.0.2";
+        public static readonly string NasPassword = Environment.GetEnvironmentVariable("NAS_PASSWORD") ?? "admin";
+
+        public QATT_Main_Form Form;
+        public readonly List<string> Messages = new List<string>();
+        public Func<Form, bool> Answer = f => false;
+
+        public FormRun()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Form = new QATT_Main_Form();
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(QATT_Main_Form).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public void Set(string name, object value)
+        {
+            typeof(QATT_Main_Form).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, value);
+        }
+
+        public object Call(string name, params object[] args)
+        {
+            try
+            {
+                return typeof(QATT_Main_Form).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(Form, args);
+            }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        /// <summary>Clicks a control's handler as the designer wires it (name_Click).</summary>
+        public void Click(string name)
+        {
+            Call(name + "_Click", Get<object>(name), EventArgs.Empty);
+        }
+
+        public string Text(string name)
+        {
+            return Get<Control>(name).Text;
+        }
+
+        /// <summary>Runs job in the form's message loop; logs in to the NAS stand-in first.</summary>
+        public void Run(Action job, bool login = true, string password = null)
+        {
+            Exception error = null;
+            Timer watcher = new Timer { Interval = 100 };
+            watcher.Tick += delegate { AnswerDialogs(); };
+            Timer start = new Timer { Interval = 200 };
+            start.Tick += delegate
+            {
+                start.Enabled = false;
+                Timer jobTimer = new Timer { Interval = 200 };
+                jobTimer.Tick += delegate
+                {
+                    if (login && Get<ListView>("nas_info_list").Items.Count == 0 && Get<Control>("nas_ip_list").Enabled == false) return;
+                    jobTimer.Enabled = false;
+                    try { job(); }
+                    catch (Exception e) { error = e; }
+                    if (login) Call("lets_close_nas");
+                };
+                jobTimer.Enabled = true;
+                if (login)
+                {
+                    Get<Control>("nas_ip_list").Text = NasIp;
+                    Get<Control>("nas_usr").Text = "admin";
+                    Get<Control>("nas_pw").Text = password ?? NasPassword;
+                    try { Call("lets_open_nas"); }
+                    catch (Exception e) { error = error ?? e; }
+                    while (jobTimer.Enabled) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                }
+                else
+                {
+                    while (jobTimer.Enabled) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                }
+                watcher.Enabled = false;
+                Form.Hide();
+                Application.ExitThread();
+            };
+            Form.Load += delegate { watcher.Enabled = true; start.Enabled = true; };
+            Application.Run(Form);
+            if (error != null) throw new Exception("job failed: " + error.Message, error);
+        }
+
+        void AnswerDialogs()
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (dialog == Form || !dialog.Visible) continue;
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(dialog));
+                    dialog.DialogResult = DialogResult.OK;
+                }
+                else if (!Answer(dialog))
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        /// <summary>Fills the dialog's input box and confirms it.</summary>
+        public static void Confirm(Form dialog, string value)
+        {
+            Control input = dialog.Controls.Cast<Control>().First(c => c is TextBoxBase || c is ComboBox || c is NumericUpDown);
+            input.Text = value;
+            dialog.DialogResult = DialogResult.OK;
+        }
+    }
+}
