@@ -118,6 +118,17 @@ namespace ZENRATEC_Testing_Assistant.Tests
             }
         }
 
+        /// <summary>Types the file names into an open-file dialog and presses its Open button.</summary>
+        public static bool OpenFile(Form dialog, params string[] files)
+        {
+            ComboBox name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            Button open = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+            if (name == null || open == null) return false;
+            name.Text = files.Length == 1 ? files[0] : string.Join(" ", files.Select(f => "\"" + f + "\""));
+            open.PerformClick();
+            return true;
+        }
+
         /// <summary>Fills the dialog's input box and confirms it.</summary>
         public static void Confirm(Form dialog, string value)
         {
