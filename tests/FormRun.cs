@@ -59,7 +59,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
         }
 
         /// <summary>Runs job in the form's message loop; logs in to the NAS stand-in first.</summary>
-        public void Run(Action job, bool login = true, string password = null)
+        public void Run(Action job, bool login = true, string password = null, string ip = NasIp)
         {
             Exception error = null;
             Timer watcher = new Timer { Interval = 100 };
@@ -80,7 +80,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 jobTimer.Enabled = true;
                 if (login)
                 {
-                    Get<Control>("nas_ip_list").Text = NasIp;
+                    Get<Control>("nas_ip_list").Text = ip;
                     Get<Control>("nas_usr").Text = "admin";
                     Get<Control>("nas_pw").Text = password ?? NasPassword;
                     try { Call("lets_open_nas"); }
