@@ -79,8 +79,8 @@ namespace GallaLio
             }
             if (relist == 1)
             {
-              this.ssh_status = 2;
               this.ssh_back = sshExec.RunCommand("/bin/ls " + this.ssh_dir.Replace(" ", "\\ ") + this.ls_cmd.Text);
+              this.ssh_status = 2;
               listed_dir = this.ssh_dir;
             }
             else if (this.new_command_born != 0)

@@ -47,6 +47,20 @@ namespace ZENRATEC_Testing_Assistant.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
+        /// <summary>Shows the page with this caption, as a click on its tab does.</summary>
+        public void Page(string caption)
+        {
+            TabControl tabs = Get<TabControl>("main_tab_control");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Text == caption);
+        }
+
+        /// <summary>Runs a command on the NAS through the form's own session and returns its output.</summary>
+        public string Nas(string command)
+        {
+            Call("sent_and_run_command_quiet", command);
+            return Get<string>("new_command_feeback");
+        }
+
         /// <summary>Clicks a control's handler as the designer wires it (name_Click).</summary>
         public void Click(string name)
         {
@@ -61,22 +75,52 @@ namespace ZENRATEC_Testing_Assistant.Tests
         /// <summary>Runs job in the form's message loop; logs in to the NAS stand-in first.</summary>
         public void Run(Action job, bool login = true, string password = null, string ip = NasIp)
         {
+            Run(Steps(job), login, password, ip);
+        }
+
+        static IEnumerable<Func<bool>> Steps(Action job)
+        {
+            job();
+            yield break;
+        }
+
+        /// <summary>
+        /// Runs the job's steps from a timer: each yielded condition is awaited between ticks, so the
+        /// form's own loops (lets_open_nas draws the listings) run meanwhile.
+        /// </summary>
+        public void Run(IEnumerable<Func<bool>> job, bool login = true, string password = null, string ip = NasIp, int seconds = 60)
+        {
             Exception error = null;
+            IEnumerator<Func<bool>> steps = job.GetEnumerator();
+            Func<bool> waiting = null;
+            DateTime deadline = DateTime.MaxValue;
+            bool done = false, busy = false;
             Timer watcher = new Timer { Interval = 100 };
             watcher.Tick += delegate { AnswerDialogs(); };
+            Timer jobTimer = new Timer { Interval = 100 };
+            jobTimer.Tick += delegate
+            {
+                if (busy || done) return;
+                if (login && Get<ListView>("nas_info_list").Items.Count == 0 && Get<Control>("nas_ip_list").Enabled == false) return;
+                busy = true;
+                try
+                {
+                    while (waiting == null || waiting())
+                    {
+                        if (!steps.MoveNext()) { done = true; break; }
+                        waiting = steps.Current;
+                        deadline = DateTime.Now.AddSeconds(seconds);
+                    }
+                    if (!done && DateTime.Now > deadline) throw new TimeoutException("step " + waiting.Method.Name + " not met in " + seconds + " s");
+                }
+                catch (Exception e) { error = e; done = true; }
+                busy = false;
+                if (done && login) Call("lets_close_nas");
+            };
             Timer start = new Timer { Interval = 200 };
             start.Tick += delegate
             {
                 start.Enabled = false;
-                Timer jobTimer = new Timer { Interval = 200 };
-                jobTimer.Tick += delegate
-                {
-                    if (login && Get<ListView>("nas_info_list").Items.Count == 0 && Get<Control>("nas_ip_list").Enabled == false) return;
-                    jobTimer.Enabled = false;
-                    try { job(); }
-                    catch (Exception e) { error = e; }
-                    if (login) Call("lets_close_nas");
-                };
                 jobTimer.Enabled = true;
                 if (login)
                 {
@@ -85,12 +129,9 @@ namespace ZENRATEC_Testing_Assistant.Tests
                     Get<Control>("nas_pw").Text = password ?? NasPassword;
                     try { Call("lets_open_nas"); }
                     catch (Exception e) { error = error ?? e; }
-                    while (jobTimer.Enabled) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 }
-                else
-                {
-                    while (jobTimer.Enabled) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-                }
+                while (!done) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                jobTimer.Enabled = false;
                 watcher.Enabled = false;
                 Form.Hide();
                 Application.ExitThread();
