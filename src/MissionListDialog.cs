@@ -53,6 +53,12 @@ namespace GallaLio
             cancel.Text = "Cancel";
             cancel.DialogResult = DialogResult.Cancel;
 
+            // Only a mission, not a group, can be chosen.
+            string chosen = current;
+            tree.AfterSelect += delegate (object sender, TreeViewEventArgs e)
+            {
+                chosen = e.Node.Parent != null ? e.Node.Text : null;
+            };
             tree.NodeMouseDoubleClick += delegate (object sender, TreeNodeMouseClickEventArgs e)
             {
                 if (e.Node.Parent != null) prompt.DialogResult = DialogResult.OK;
@@ -60,8 +66,7 @@ namespace GallaLio
 
             try
             {
-                if (prompt.ShowDialog() == DialogResult.OK && tree.SelectedNode != null && tree.SelectedNode.Parent != null)
-                    return tree.SelectedNode.Text;
+                if (prompt.ShowDialog() == DialogResult.OK) return chosen;
                 return null;
             }
             finally { prompt.Dispose(); }
