@@ -61,6 +61,20 @@ namespace ZENRATEC_Testing_Assistant.Tests
             return Get<string>("new_command_feeback");
         }
 
+        /// <summary>Runs a command on the NAS in a session of its own; null while it cannot be reached.</summary>
+        public static string Ssh(string command)
+        {
+            try
+            {
+                Tamir.SharpSsh.SshExec ssh = new Tamir.SharpSsh.SshExec(NasIp, "admin", NasPassword);
+                ssh.Connect();
+                string output = ssh.RunCommand(command);
+                ssh.Close();
+                return output;
+            }
+            catch (Exception) { return null; }
+        }
+
         /// <summary>Clicks a control's handler as the designer wires it (name_Click).</summary>
         public void Click(string name)
         {
