@@ -37,6 +37,28 @@ namespace ZENRATEC_Testing_Assistant.Tests
         }
 
         [Fact]
+        public void Running_mission_is_interrupted()
+        {
+            FormRun run = new FormRun();
+            run.Run(delegate
+            {
+                run.Page("CGI Command");
+                run.Get<Control>("cgi_mission").Text = "Create User";
+                run.Get<NumericUpDown>("cgi_end").Value = 5000;
+                Timer interrupt = new Timer { Interval = 3000 };
+                interrupt.Tick += delegate
+                {
+                    interrupt.Enabled = false;
+                    Assert.True(run.Get<Control>("btnInterruptCommand").Visible);
+                    run.Click("btnInterruptCommand");
+                };
+                interrupt.Enabled = true;
+                run.Click("cgi_go");
+            });
+            Assert.Equal(new[] { "The CGI Command is Interrupted." }, run.Messages);
+        }
+
+        [Fact]
         public void Mission_tree_picks_a_mission_and_update_takes_only_a_newer_list()
         {
             string source = Path.GetFullPath("mission_source");
