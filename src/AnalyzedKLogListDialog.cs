@@ -23,6 +23,13 @@ namespace GallaLio
             result.Items.AddRange(lines);
             result.Parent = prompt;
 
+            Button close = new Button();
+            close.Dock = DockStyle.Bottom;
+            close.Text = "Close";
+            close.DialogResult = DialogResult.Cancel;
+            close.Parent = prompt;
+            prompt.CancelButton = close;
+
             try { prompt.ShowDialog(); }
             finally { prompt.Dispose(); }
         }

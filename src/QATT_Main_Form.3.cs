@@ -1013,7 +1013,9 @@ namespace GallaLio
 
         void ct_open_Click(object sender, EventArgs e)
         {
-            lets_open_nas();
+            // Logs in once the click is over: lets_open_nas runs the whole session, and a picture
+            // still holding the mouse would take every later click as another login.
+            BeginInvoke(new MethodInvoker(lets_open_nas));
         }
 
         void ct_close_Click(object sender, EventArgs e)

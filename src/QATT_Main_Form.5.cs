@@ -291,6 +291,12 @@ namespace GallaLio
         {
             Process explor = new Process();
             explor.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + "Libs/ss_online_help.htm";
+            // Mono does not hand a document to the desktop's opener, so it is asked for by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                explor.StartInfo.Arguments = "\"" + explor.StartInfo.FileName + "\"";
+                explor.StartInfo.FileName = "xdg-open";
+            }
             explor.Start();
         }
 

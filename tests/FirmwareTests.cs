@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
 using System.Globalization;
 using System.IO;
@@ -36,7 +38,9 @@ namespace ZENRATEC_Testing_Assistant.Tests
             };
             try
             {
-                run.Run(delegate
+                run.Run(Job());
+
+                IEnumerable<Func<bool>> Job()
                 {
                     string version = run.Nas("getcfg System Version");
                     run.Page("F/W Update");
@@ -50,10 +54,11 @@ namespace ZENRATEC_Testing_Assistant.Tests
                     run.Nas("setcfg System Version " + version);
 
                     images.Text = bad;
+                    yield return () => !run.Get<BackgroundWorker>("back_SSH2").IsBusy;
                     run.Click("force_ud_go");
                     Assert.Equal("Update Failed.", run.Text("label16").Trim());
                     Assert.Equal(System.Drawing.Color.Red, run.Get<Label>("label16").ForeColor);
-                });
+                }
             }
             finally
             {

@@ -147,6 +147,12 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 while (!done) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 jobTimer.Enabled = false;
                 watcher.Enabled = false;
+                // The form's own timers and pollers stop with the run, as they do when the program ends.
+                foreach (FieldInfo timer in typeof(QATT_Main_Form).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(Timer)))
+                {
+                    ((Timer)timer.GetValue(Form))?.Stop();
+                }
+                Set("back_ssh_keep_run", 0);
                 Form.Hide();
                 Application.ExitThread();
             };

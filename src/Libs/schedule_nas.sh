@@ -1,7 +1,7 @@
 #!/bin/sh
 # schedule_nas: the program's scheduled update on the NAS (copied to /sbin/schedule_nas).
-# go_update: installs the image named by "getcfg schedule_nas update" (<yyyyMMdd>-<fwver>, either order,
-# or No) and reboots; the image is the last *.img (by name) in "getcfg schedule_nas image_dir" whose
+# go_update: installs the image named by "getcfg schedule_nas update" (<yyyyMMdd>-<fwver>, or No)
+# and reboots; the image is the last *.img (by name) in "getcfg schedule_nas image_dir" whose
 # name holds both the date and the fwver. go_initial: applies initial and curtail. Status: /schedule_nas_is_runing.
 st() { echo "$*" > /schedule_nas_is_runing; }
 g() { /sbin/getcfg schedule_nas "$1" -d No; }
@@ -18,8 +18,7 @@ go_update() {
 	u=$(g update)
 	[ "$u" = No ] && { go_initial; return; }
 	st "Updating"
-	a=${u%%-*}; b=${u#*-}
-	case $a in [0-9][0-9][0-9][0-9][0-9][0-9][0-9][0-9]) d=$a; v=$b ;; *) d=$b; v=$a ;; esac
+	d=${u%%-*}; v=${u#*-}
 	img=
 	for f in "$(g image_dir)"/*"$d"*.img; do case $f in *"$v"*) img=$f ;; esac; done
 	[ -f "$img" ] || { st "ERROR : No image for $u"; exit 1; }
