@@ -544,8 +544,8 @@ namespace GallaLio
 		void http_senter_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// A minimal HTTP server that sends one file. It accepts a single connection on port
-			// 8080 at the PC's address, sends a 200 status and a Content-Length header, then sends
-			// the raw file bytes with SendFile and closes. The unit's wget is the only expected
+			// 8080 at the PC's address, sends a 200 status and a Content-Length header, then copies
+			// the raw file bytes to the socket and closes. The unit's wget is the only expected
 			// client.
 			if (File.Exists(http_sender_file_path))
 			{
@@ -557,12 +557,13 @@ namespace GallaLio
                 NetworkStream netStrm = new NetworkStream(senderSocket);
 				StreamWriter sw = new StreamWriter(netStrm);
 		        sw.WriteLine("HTTP/1.1 {0}", "200 OK");
-			    // The header must be flushed before SendFile so it reaches the socket ahead of the
+			    // The header must be flushed before the copy so it reaches the socket ahead of the
 			    // file body.
 			    sw.WriteLine("Content-Length: {0}", File.OpenRead(filePath).Length.ToString());
 			    sw.WriteLine();
 			    sw.Flush();
-				senderSocket.SendFile(filePath);
+				// Mono's Socket.SendFile can spin on after the last byte, so the file is copied.
+				using (FileStream image = File.OpenRead(filePath)) { image.CopyTo(netStrm); }
                 senderSocket.Shutdown(SocketShutdown.Both);
 				NetServer.Stop();
 			}

@@ -35,6 +35,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 run.Click("fullimage_burn");
                 Assert.Equal("Completed, Checksum is Correct.", run.Text("fullimage_status"));
                 Assert.Equal(body.Length + "\n", run.Nas("stat -c %s /dev/sdy"));
+                yield return () => !run.Get<System.ComponentModel.BackgroundWorker>("http_senter").IsBusy;
 
                 File.WriteAllText(image + ".cksum", "12345 " + body.Length + " full.img\n");
                 run.Click("fullimage_browse");
