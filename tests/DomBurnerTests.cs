@@ -33,7 +33,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 File.WriteAllText(image + ".cksum", CkSum(image) + "\n");
                 run.Click("fullimage_browse");
                 run.Click("fullimage_burn");
-                Assert.Equal("Completed, Checksum is Correct.", run.Text("fullimage_status"));
+                Assert.True(run.Text("fullimage_status") == "Completed, Checksum is Correct.", run.Text("fullimage_status") + run.Nas("cat /tmp/wget_2out; date"));
                 Assert.Equal(body.Length + "\n", run.Nas("stat -c %s /dev/sdy"));
                 yield return () => !run.Get<System.ComponentModel.BackgroundWorker>("http_senter").IsBusy;
 

@@ -22,6 +22,15 @@ namespace ZENRATEC_Testing_Assistant.Tests
         public readonly List<string> Messages = new List<string>();
         public Func<Form, bool> Answer = f => false;
 
+        /// <summary>
+        /// One process runs many forms here, and SSH sessions each hold a pool thread; enough
+        /// threads are kept ready so a form's workers start at once, as in the program alone.
+        /// </summary>
+        static FormRun()
+        {
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
+        }
+
         public FormRun()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
