@@ -29,8 +29,9 @@ namespace GallaLio
             foreach (string entry in missions)
             {
                 if (string.IsNullOrEmpty(entry)) continue;
-                string mission = entry.Replace(" :: ", "`").Split('`')[0];
-                string group = entry.Replace(" :: ", "`").Split('`')[1];
+                string[] parts = entry.Replace(" :: ", "`").Split('`');
+                string mission = parts[0];
+                string group = parts[1];
                 TreeNode groupNode = tree.Nodes[group] ?? tree.Nodes.Add(group, group);
                 TreeNode missionNode = groupNode.Nodes.Add(mission);
                 if (mission == current) tree.SelectedNode = missionNode;
