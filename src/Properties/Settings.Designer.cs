@@ -26,12 +26,11 @@ namespace ZENRATEC_Testing_Assistant.Properties
             set { this["SelectedCGIMission"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("\\\\172.17.21.5\\pub\\daily_build")]
         public string DailyBuildFolder
         {
             get { return ((string)(this["DailyBuildFolder"])); }
-            set { this["DailyBuildFolder"] = value; }
         }
     }
 }
