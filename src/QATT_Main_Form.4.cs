@@ -584,9 +584,9 @@ namespace GallaLio
 					fullimage_path.Text = Open_dialog.FileName.ToString();
 					var image_size_var = new FileInfo(fullimage_path.Text);
                     the_image_size = image_size_var.Length.ToString();
-                    // Convert.ToInt32 throws for images of 2 GiB or more. really_image_size is
-                    // also overwritten later from the device size during the checksum stage.
-                    really_image_size = Convert.ToInt32(the_image_size);
+                    // really_image_size is overwritten later from the device size during the
+                    // checksum stage.
+                    really_image_size = Convert.ToInt64(the_image_size);
 					   
 					if ((fullimage_device.Text.Contains("Please") == false)&&(fullimage_path.Text.Contains("Please") == false))
 					{
@@ -706,7 +706,7 @@ namespace GallaLio
 			{
 				// In the checksum stage the percent is based on the device size in MB, because
 				// cksum reads the whole device, not just the image.
-				really_image_size = the_dom_size * 1024 * 1024;
+				really_image_size = the_dom_size * 1024L * 1024;
 				fullimage_auto_progress(6);
 			}
 		}
@@ -721,7 +721,7 @@ namespace GallaLio
 		{
 			burn_progress = burn_progress + (mb_per_second * (1024 * 1024));
 			
-			int auto_percent = burn_progress/(really_image_size/1024);
+			int auto_percent = (int)(burn_progress/(really_image_size/1024));
 			if (auto_percent < 0)
 			{
 				auto_percent = 0;

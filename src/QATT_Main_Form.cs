@@ -45,7 +45,7 @@ namespace GallaLio
         string back_SCP_from;
         string back_SCP_to;
         string the_image_size = "100";
-        int really_image_size = 100;
+        long really_image_size = 100;
         string strFirmwareImageFile;
         string got_list_old = "none";
         string back_ssh2_old_feeback;
@@ -74,7 +74,7 @@ namespace GallaLio
         string schedule_watch_initial;
         string schedule_watch_curtail;
         string http_sender_file_path;
-        int burn_progress;
+        long burn_progress;
         int burn_progress_100;
         int the_dom_size;
         int fullimage_progress;

@@ -16,8 +16,9 @@ namespace ZENRATEC_Testing_Assistant.Tests
             byte[] body = new byte[300 * 1024];
             new Random(7).NextBytes(body);
             File.WriteAllBytes(image, body);
+            string pick = image;
             FormRun run = new FormRun();
-            run.Answer = dialog => FormRun.OpenFile(dialog, image);
+            run.Answer = dialog => FormRun.OpenFile(dialog, pick);
             run.Run(Job());
 
             IEnumerable<Func<bool>> Job()
@@ -41,6 +42,19 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 run.Click("fullimage_browse");
                 run.Click("fullimage_verify");
                 Assert.Equal("Finish, Checksum is NOT Correct.", run.Text("fullimage_status"));
+
+                // Sizes of 2 GiB and more: a big image, and a 4096 MB disk in the checksum stage.
+                pick = Path.GetFullPath("big.img");
+                using (FileStream big = File.Create(pick)) big.SetLength(2L << 30);
+                run.Nas("truncate -s 4G /dev/sdy");
+                yield return () => disks.Items.Count > 0 && disks.Items[0].SubItems[2].Text == "4096 MB";
+                disks.Items[0].Selected = true;
+                run.Click("fullimage_browse");
+                Assert.Equal(pick, run.Text("fullimage_path"));
+                run.Click("fullimage_verify");
+                Assert.Equal("Finish, Checksum is NOT Correct.", run.Text("fullimage_status"));
+                run.Nas("truncate -s 8M /dev/sdy");
+                File.Delete(pick);
             }
         }
 
