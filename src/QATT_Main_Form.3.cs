@@ -704,7 +704,7 @@ namespace GallaLio
 
             // The model check only asks whether the chosen path contains internal_model, ignoring
             // spaces and case. On a mismatch the user can still confirm and continue.
-            if (cbFirmwareImageFiles.Text.Replace(" ", "").ToUpper().Contains(realFileName.Replace(" ", "").ToUpper().Split(':')[1]) == false)
+            if (cbFirmwareImageFiles.Text.Replace(" ", "").ToUpper().Contains(realFileName.Replace(" ", "").ToUpper().Split(':')[0]) == false)
             {
                 if (AskSomething("Model and FW NOT MATCH!") != "ok")
                 {

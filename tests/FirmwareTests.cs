@@ -22,7 +22,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
             string good = Path.Combine(folder, "ZX-451_" + today.ToString("yyyyMMdd") + "-4.3.9.img");
             File.WriteAllText(good, "NASFW ZX-451 4.3.9 " + today.ToString("yyyyMMdd") + "\nimage body\n");
             File.WriteAllText(Path.Combine(folder, "ZX-451_" + today.ToString("yyyyMMdd") + "-Flash.img"), "flash image\n");
-            string bad = Path.GetFullPath("ZX-451_bad.img");
+            string bad = Path.GetFullPath("ZX-999_bad.img");
             File.WriteAllText(bad, "NASFW ZX-999 4.3.9 20260101\n");
             ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(GallaLio.QATT_Main_Form).Assembly
                 .GetType("ZENRATEC_Testing_Assistant.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -30,9 +30,11 @@ namespace ZENRATEC_Testing_Assistant.Tests
             settings["DailyBuildFolder"] = builds;
 
             FormRun run = new FormRun();
+            List<string> asked = new List<string>();
             run.Answer = dialog =>
             {
                 if (dialog.Text != "Something Need to Confirm") return false;
+                asked.Add(dialog.Controls.OfType<Label>().First().Text);
                 dialog.DialogResult = DialogResult.OK;
                 return true;
             };
@@ -49,6 +51,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
                     Assert.Equal(good, images.Text);
                     run.Click("force_ud_go");
                     Assert.Equal("Update Succeed.", run.Text("label16").Trim());
+                    Assert.Equal(new[] { "Are you sure want to do this?" }, asked);
                     Assert.Equal(File.ReadAllText(good), run.Nas("cat /mnt/update/fw.img"));
                     Assert.Equal("4.3.9\n", run.Nas("getcfg System Version"));
                     run.Nas("setcfg System Version " + version);
@@ -57,6 +60,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
                     yield return () => !run.Get<BackgroundWorker>("back_SSH2").IsBusy;
                     run.Click("force_ud_go");
                     Assert.Equal("Update Failed.", run.Text("label16").Trim());
+                    Assert.Equal("Model and FW NOT MATCH!", asked[1]);
                     Assert.Equal(System.Drawing.Color.Red, run.Get<Label>("label16").ForeColor);
                 }
             }
