@@ -583,7 +583,7 @@ namespace GallaLio
             strTemp += "here_now=" + shell_quote(here_now.Text) + "\n";
             strTemp += "for((i=1;i<=$create_file_amount;i++));do\n\n";
             strTemp += "use_name=\"$create_file_name\"_$i\"$create_file_ext_name\"\n";
-            strTemp += "/bin/dd if=/dev/zero of=\"$here_now\"$use_name bs=1$(/bin/echo $create_file_gb | /bin/cut -c 1) count=$create_file_size\n";
+            strTemp += "/bin/dd if=/dev/zero of=\"$here_now$use_name\" bs=1$(/bin/echo $create_file_gb | /bin/cut -c 1) count=$create_file_size\n";
             // Progress is scaled to thousandths. For example, file 3 of 4 writes 750.
             strTemp += "/bin/echo $[ $i*1000/$create_file_amount ] > /tmp/cgi_send_cmd_progress\n";
             strTemp += "\ndone\n";

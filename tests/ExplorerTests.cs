@@ -56,6 +56,10 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 yield return () => Entry(run, "made_2.txt") != null;
                 Assert.Equal("txt", Entry(run, "made_1.txt").ImageKey);
                 Assert.Equal("2048\n2048\n", run.Nas("stat -c %s /tmp/qa/made_1.txt /tmp/qa/made_2.txt"));
+                run.Get<Control>("create_file_name").Text = "two words";
+                run.Get<NumericUpDown>("create_file_amount").Value = 1;
+                run.Click("create_file_start");
+                Assert.Equal("2048\n", run.Nas("stat -c %s '/tmp/qa/two words_1.txt'"));
 
                 Open(run, "a.conf");
                 Assert.Equal("new text\n", run.Nas("cat /tmp/qa/a.conf"));
