@@ -211,9 +211,11 @@ namespace GallaLio
                                 for(int z=0; z<scAnalyzedBuffer.Count && bFound2==false; z++)
                                 {                                
                                     strKLogItem = scAnalyzedBuffer[z];
-                                    if(strKLogItem.ToLower().Contains(strKLog.ToLower()))
+                                    // Only an entry made from this same line counts: its text,
+                                    // then " -- ^" and the count after the last '^'.
+                                    if(strKLogItem.LastIndexOf(" -- " + cArrow) == strKLog.Length && strKLogItem.StartsWith(strKLog, StringComparison.OrdinalIgnoreCase))
                                     {
-                                        int intCount = Convert.ToInt32(strKLogItem.Split(cArrow)[1].Trim())+1;
+                                        int intCount = Convert.ToInt32(strKLogItem.Substring(strKLogItem.LastIndexOf(cArrow)+1).Trim())+1;
                                         strKLogItem = string.Format(strFmt, strKLog, intCount);
                                         scAnalyzedBuffer[z] = strKLogItem;
                                         // Removing a counted line and stepping y back keeps the
@@ -256,8 +258,8 @@ namespace GallaLio
                 for(int y=0; y<scAnalyzedBuffer.Count; y++)
                 {
                     // The '^' placeholder becomes "Count: " only after all counting, because
-                    // counting splits on that character; a log line that itself contains '^' will
-                    // also be rewritten here.
+                    // counting reads the number after that character; a log line that itself
+                    // contains '^' will also be rewritten here.
                     scAnalyzedBuffer[y] = scAnalyzedBuffer[y].Replace(cArrow.ToString(),"Count: ");
                 }
 

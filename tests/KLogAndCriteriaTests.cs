@@ -21,6 +21,9 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 "[   12.0] ata1: hard resetting link",
                 "[   13.0] usb 1-1: hot-added device I/O error",
                 "[   14.0] EXT4-fs errors detected",
+                "[   15.0] ata2.00: failed command: READ ^ QUEUED",
+                "[   15.1] ata2.00: failed command: READ ^ QUEUED",
+                "[   16.0] [sda] I/O error",
             });
             FormRun run = new FormRun();
             List<string> result = null;
@@ -42,11 +45,13 @@ namespace ZENRATEC_Testing_Assistant.Tests
             }, login: false);
 
             Assert.NotNull(result);
-            Assert.Equal("Disk Error Found: 1", result[0]);
+            Assert.Equal("Disk Error Found: 3", result[0]);
             Assert.Equal("SATA Link Found: 1", result[1]);
             Assert.Equal("File System Found: 0", result[2]);
             Assert.Contains("[ Disk Error ]", result);
             Assert.Contains("sd 0:0:0:0: [sda] I/O error, dev sda, sector 100 -- Count: 2", result);
+            Assert.Contains("[sda] I/O error -- Count: 1", result);
+            Assert.Contains("ata2.00: failed command: READ Count:  QUEUED -- Count: 2", result);
             Assert.Contains("ata1: hard resetting link -- Count: 1", result);
             Assert.DoesNotContain(result, l => l.Contains("hot-added") || l.Contains("EXT4") || l.Contains("before the log"));
         }
