@@ -70,10 +70,10 @@ namespace GallaLio
         {
             fullimage_resume.Enabled = false;
             label18.Visible = true;
-            // Starts each daemon through daemon_mgr and runs killall on it in the background
-            // alongside; the order of the two is not fixed.
-            sent_and_run_command("daemon_mgr picd start \"/sbin/picd &\" & killall picd");
-            sent_and_run_command("daemon_mgr gpiod start \"/sbin/gpiod &\" & killall gpiod");
+            // Any copy of each daemon left running is killed first, then it is started again
+            // through daemon_mgr.
+            sent_and_run_command("killall picd; daemon_mgr picd start \"/sbin/picd &\" &");
+            sent_and_run_command("killall gpiod; daemon_mgr gpiod start \"/sbin/gpiod &\" &");
             fullimage_prework.Enabled = true;
             label18.Visible = false;
         }
@@ -163,10 +163,9 @@ namespace GallaLio
                 sent_sata_speed = "/sbin/setcfg rdt disk_speed 1";
             wd = "Senting script...";
             button1.Enabled = false;  // 更改為非同步方式
-            script_senter_run.RunWorkerAsync();
-            // ms is assigned after RunWorkerAsync starts, so the worker may read it before this
-            // line runs.
+            // ms is assigned before the worker starts, because the worker reads it.
             ms = the_mission.Text;
+            script_senter_run.RunWorkerAsync();
             // Polls the worker every 50 ms while pumping messages, copying the worker's progress
             // text in wd to the status label; the worker runs on another thread and only writes
             // wd.
@@ -273,6 +272,7 @@ namespace GallaLio
             // button4_Click.
             wd = "Remove succeed.";
             sshExec.RunCommand("pic_raw 80");
+            sshExec.Close();
         }
 
         private void button4_Click(object sender, EventArgs e)
