@@ -149,6 +149,7 @@ namespace GallaLio
         else { this.sent_log("Close and without save : " + this.root_ui.SelectedItems[0].Text, 0); }
       }
       else { this.sent_log("SSH Connect Failed", 0); }
+      scp.Close();
     }
     private string local_temp_path(string remote_name)
     {

@@ -103,11 +103,14 @@ namespace GallaLio
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
             Scp scp1 = new Scp(nas_ip.Text, nas_usr.Text, nas_pw.Text);
             scp1.Connect();
-            foreach (string f in files)
+            try
             {
-                scp1.Put(f, here_now.Text + f.Split('\\').Last());
+                foreach (string f in files)
+                {
+                    scp1.Put(f, here_now.Text + f.Split('\\').Last());
+                }
             }
-            scp1.Close();
+            finally { scp1.Close(); }
 
             // These flags ask the rest of the form to reload and redraw the remote listing.
             go_reget_file_list = 1;
@@ -945,20 +948,22 @@ namespace GallaLio
             back_ssh2_feeback = "none";
             SshExec exec = new SshExec(nas_ip.Text, nas_usr.Text, nas_pw.Text);
             exec.Connect();
-
-            if (back_ssh2_keep_run == 1)
+            try
             {
-                while ((back_ssh2_keep_run == 1))
+                if (back_ssh2_keep_run == 1)
+                {
+                    while ((back_ssh2_keep_run == 1))
+                    {
+                        back_ssh2_feeback = exec.RunCommand(back_ssh2_cmd);
+                        System.Threading.Thread.Sleep(1000);
+                    }
+                }
+                else
                 {
                     back_ssh2_feeback = exec.RunCommand(back_ssh2_cmd);
-                    System.Threading.Thread.Sleep(1000);
                 }
             }
-            else
-            {
-                back_ssh2_feeback = exec.RunCommand(back_ssh2_cmd);
-            }
-            exec.Close();
+            finally { exec.Close(); }
         }
         /// <summary>
         /// back_SCP_really_mission selects a general upload from back_SCP_from to back_SCP_to.

@@ -189,7 +189,7 @@ namespace GallaLio
 				// could fire at once, before the UI has been locked.
 				if (count_down.TotalSeconds > 59)
 				{
-					sent_log("Count down start, execute after: " + count_down.Hours.ToString() + ":" + count_down.Minutes.ToString() + ":" + count_down.Seconds.ToString(), 0);
+					sent_log("Count down start, execute after: " + ((int)count_down.TotalHours).ToString() + ":" + count_down.Minutes.ToString() + ":" + count_down.Seconds.ToString(), 0);
 					schedule_test_checked.Enabled = false;
 					stop_count_down.Enabled = true;
 					schedule_exe_time.Enabled = false;
@@ -554,18 +554,21 @@ namespace GallaLio
 				string filePath = http_sender_file_path;
 				NetServer.Start();
 				Socket senderSocket = NetServer.AcceptSocket();
-                NetworkStream netStrm = new NetworkStream(senderSocket);
-				StreamWriter sw = new StreamWriter(netStrm);
-		        sw.WriteLine("HTTP/1.1 {0}", "200 OK");
-			    // The header must be flushed before the copy so it reaches the socket ahead of the
-			    // file body.
-			    sw.WriteLine("Content-Length: {0}", File.OpenRead(filePath).Length.ToString());
-			    sw.WriteLine();
-			    sw.Flush();
-				// Mono's Socket.SendFile can spin on after the last byte, so the file is copied.
-				using (FileStream image = File.OpenRead(filePath)) { image.CopyTo(netStrm); }
-                senderSocket.Shutdown(SocketShutdown.Both);
-				NetServer.Stop();
+				try
+				{
+					NetworkStream netStrm = new NetworkStream(senderSocket);
+					StreamWriter sw = new StreamWriter(netStrm);
+					sw.WriteLine("HTTP/1.1 {0}", "200 OK");
+					// The header must be flushed before the copy so it reaches the socket ahead of the
+					// file body.
+					sw.WriteLine("Content-Length: {0}", new FileInfo(filePath).Length.ToString());
+					sw.WriteLine();
+					sw.Flush();
+					// Mono's Socket.SendFile can spin on after the last byte, so the file is copied.
+					using (FileStream image = File.OpenRead(filePath)) { image.CopyTo(netStrm); }
+					senderSocket.Shutdown(SocketShutdown.Both);
+				}
+				finally { NetServer.Stop(); }
 			}
 		}
 		////================ Full Image Sender END =================
@@ -814,7 +817,8 @@ namespace GallaLio
 							fullimage_status.Text = "Getting DOM Checksum...";
 							sent_and_run_command("cksum " + shell_quote(fullimage_device.Text));
 							fullimage_dev_cksum.Text = new_command_feeback;
-							if (fullimage_img_cksum.Text.Contains(fullimage_dev_cksum.Text.Split(' ')[0]))
+							if (fullimage_img_cksum.Text.Contains(fullimage_dev_cksum.Text.Split(' ')[0])
+								&& fullimage_dev_cksum.Text.Contains(fullimage_img_cksum.Text.Split(' ')[0]))
 							{
 								fullimage_status.Text = "Completed, Checksum is Correct.";
 								fullimage_status.ForeColor = Color.Green;
@@ -900,8 +904,10 @@ namespace GallaLio
 					sent_and_run_command("cksum " + shell_quote(fullimage_device.Text));
 					fullimage_dev_cksum.Text = new_command_feeback;
 					// A match counts when the device's CRC, the first field of the cksum output,
-					// appears anywhere in the checksum file's first line.
-					if (fullimage_img_cksum.Text.Contains(fullimage_dev_cksum.Text.Split(' ')[0]))
+					// appears anywhere in the checksum file's first line, and that line's first
+					// field appears in the output, so an empty output does not match.
+					if (fullimage_img_cksum.Text.Contains(fullimage_dev_cksum.Text.Split(' ')[0])
+						&& fullimage_dev_cksum.Text.Contains(fullimage_img_cksum.Text.Split(' ')[0]))
 					{
 						fullimage_status.Text = "Completed, Checksum is Correct.";
 						fullimage_status.ForeColor = Color.Green;
