@@ -589,7 +589,7 @@ namespace GallaLio
                     the_image_size = image_size_var.Length.ToString();
                     // really_image_size is overwritten later from the device size during the
                     // checksum stage.
-                    really_image_size = Convert.ToInt64(the_image_size);
+                    really_image_size = image_size_var.Length;
 					   
 					if ((fullimage_device.Text.Contains("Please") == false)&&(fullimage_path.Text.Contains("Please") == false))
 					{
