@@ -566,7 +566,11 @@ namespace GallaLio
 					sw.Flush();
 					// Mono's Socket.SendFile can spin on after the last byte, so the file is copied.
 					using (FileStream image = File.OpenRead(filePath)) { image.CopyTo(netStrm); }
-					senderSocket.Shutdown(SocketShutdown.Both);
+					// wget's request is read to its end, when wget closes, before the socket is closed:
+					// a close with unread data resets the connection and drops the body still on its way.
+					senderSocket.Shutdown(SocketShutdown.Send);
+					while (senderSocket.Receive(new byte[4096]) > 0) { }
+					senderSocket.Close();
 				}
 				finally { NetServer.Stop(); }
 			}
