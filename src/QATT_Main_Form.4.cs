@@ -570,9 +570,8 @@ namespace GallaLio
 					// a close with unread data resets the connection and drops the body still on its way.
 					senderSocket.Shutdown(SocketShutdown.Send);
 					while (senderSocket.Receive(new byte[4096]) > 0) { }
-					senderSocket.Close();
 				}
-				finally { NetServer.Stop(); }
+				finally { senderSocket.Close(); NetServer.Stop(); }
 			}
 		}
 		////================ Full Image Sender END =================
