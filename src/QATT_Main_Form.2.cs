@@ -80,7 +80,8 @@ namespace GallaLio
             if (relist == 1)
             {
               this.ssh_back = sshExec.RunCommand("/bin/ls " + this.ssh_dir.Replace(" ", "\\ ") + this.ls_cmd.Text);
-              this.ssh_status = 2;
+              // A logout during the listing has set 0, which stays, so the loop ends.
+              Interlocked.CompareExchange(ref this.ssh_status, 2, 1);
               listed_dir = this.ssh_dir;
             }
             else if (this.new_command_born != 0)
