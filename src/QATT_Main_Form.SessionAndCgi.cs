@@ -16,9 +16,9 @@ namespace GallaLio
     {
       if (this.save_nas_ip_light.Visible)
       {
-        if (!this.nas_ip_list.Items.Contains((object) this.nas_ip.Text))
+        if (!this.nas_ip_list.Items.Contains(this.nas_ip.Text))
         {
-          this.nas_ip_list.Items.Add((object) this.nas_ip.Text);
+          this.nas_ip_list.Items.Add(this.nas_ip.Text);
           this.nas_ip_list.AutoCompleteCustomSource.Add(this.nas_ip.Text);
           this.nas_account_list.Items.Add(this.nas_ip.Text, this.nas_ip.Text, 0);
           int index = this.nas_account_list.Items.Count - 1;
@@ -39,7 +39,7 @@ namespace GallaLio
       for (int i = 0; i <= this.nas_account_list.Items.Count - 1; ++i)
       {
         ip = this.nas_account_list.Items[i].SubItems[0].Text;
-        this.nas_ip_list.Items.Add((object) ip);
+        this.nas_ip_list.Items.Add(ip);
         this.nas_ip_list.AutoCompleteCustomSource.Add(ip);
       }
     }
@@ -106,15 +106,15 @@ namespace GallaLio
     {
       text_for_list += "here_is_the_end_of_read_file";
       this.root_ui.Items.Clear();
-      string str1 = text_for_list.Split('\n')[0];
-      int num = 1;
-      while (str1 != "here_is_the_end_of_read_file")
+      string line = text_for_list.Split('\n')[0];
+      int next_line = 1;
+      while (line != "here_is_the_end_of_read_file")
       {
-        string str2 = str1 + "|bin";
-        this.root_ui.Items.Add(str2.Split('|')[0]);
-        this.root_ui.Items[num - 1].ImageKey = str2.Split('|')[1];
-        str1 = text_for_list.Split('\n')[num];
-        ++num;
+        string entry = line + "|bin";
+        this.root_ui.Items.Add(entry.Split('|')[0]);
+        this.root_ui.Items[next_line - 1].ImageKey = entry.Split('|')[1];
+        line = text_for_list.Split('\n')[next_line];
+        ++next_line;
       }
       this.label8.Text = this.root_ui.Items.Count.ToString();
       this.ssh_dir_old = this.ssh_dir;
@@ -134,16 +134,16 @@ namespace GallaLio
       Scp scp = new Scp(this.nas_ip.Text, this.nas_usr.Text, this.nas_pw.Text);
       scp.Connect();
       this.sent_log("Trying to get the text file : " + this.root_ui.SelectedItems[0].Text, 0);
-      string text = "When you click \"Save\" all content will write in NAS directly.";
+      string hint = "When you click \"Save\" all content will write in NAS directly.";
       if (scp.Connected)
       {
         string local_file = this.local_temp_path(this.root_ui.SelectedItems[0].Text);
         scp.Get(this.here_now.Text + this.root_ui.SelectedItems[0].Text, local_file);
-        string text1 = File.ReadAllText(local_file);
-        string str = this.InputBox(this.root_ui.SelectedItems[0].Text, text, text1);
-        if (str != "none")
+        string content = File.ReadAllText(local_file);
+        string edited = this.InputBox(this.root_ui.SelectedItems[0].Text, hint, content);
+        if (edited != "none")
         {
-          File.WriteAllText(local_file, str);
+          File.WriteAllText(local_file, edited);
           scp.Put(local_file, this.here_now.Text + this.root_ui.SelectedItems[0].Text);
           this.sent_log("Wrote file via SSH : " + this.root_ui.SelectedItems[0].Text, 0);
         }
@@ -198,19 +198,17 @@ namespace GallaLio
       this.last_dir.Enabled = false;
       if (this.ssh_dir != "/")
       {
-        string str = "/";
+        string parent_dir = "/";
         this.ssh_dir = this.here_now.Text + "/end_of_string/end_of_string/end_of_string";
         string ahead = this.ssh_dir.Split('/')[3];
         int index = 1;
         while (ahead != "end_of_string")
         {
-          string[] strArray1 = this.ssh_dir.Split('/');
-          str = str + strArray1[index] + "/";
-          string[] strArray2 = this.ssh_dir.Split('/');
-          ahead = strArray2[index + 3];
+          parent_dir = parent_dir + this.ssh_dir.Split('/')[index] + "/";
+          ahead = this.ssh_dir.Split('/')[index + 3];
           ++index;
         }
-        this.ssh_dir = str;
+        this.ssh_dir = parent_dir;
         this.go_renew_list = 1;
       }
       this.root_ui.Focus();
@@ -219,13 +217,13 @@ namespace GallaLio
     {
       bInterruptCommand = false;
       string cgiMission = this.cgi_mission.Text;
-      bool flag = false;
-      foreach (string str in this.cgi_cmd_list)
+      bool found = false;
+      foreach (string entry in this.cgi_cmd_list)
       {
-        flag = str.IndexOf(cgiMission) > 0;
-        if (flag) break;
+        found = entry.IndexOf(cgiMission) > 0;
+        if (found) break;
       }
-      if (string.IsNullOrEmpty(cgiMission) || !flag)
+      if (string.IsNullOrEmpty(cgiMission) || !found)
       {
         MessageBox.Show("Sorry, Can not found CGI Command!");
       }
@@ -250,10 +248,10 @@ namespace GallaLio
             string answer = this.InputCGIExternalMessage(this.cgi_config.Split('`')[i]);
             if (this.cgi_mission.Text.Contains("System Log") && this.cgi_config.Split('`')[i][0] == '1')
             {
-              string[] strArray = this.cgi_config.Split('`')[i].Split(',')[3].Split('|');
-              for (int index = 0; index < Enumerable.Count<string>((IEnumerable<string>) strArray); ++index)
+              string[] items = this.cgi_config.Split('`')[i].Split(',')[3].Split('|');
+              for (int index = 0; index < items.Length; ++index)
               {
-                if (strArray[index].Contains(answer))
+                if (items[index].Contains(answer))
                 {
                   switch (index)
                   {
@@ -294,45 +292,37 @@ namespace GallaLio
           }
           if (answered == 1)
           {
-            string str3 = "#!/bin/sh\n\n";
-            string str4 = str3 + addinfo_lines;
-            string str5 = str4 + "/bin/echo 0 > /tmp/cgi_send_cmd_progress\n";
-            string str6 = str5 + "msv2_sid=`" + this.msv2_sid + "`\n";
-            string str7 = str6 + "admin_pwd=`/bin/busybox echo -n " + this.shell_quote(this.nas_pw.Text) + " | /usr/bin/openssl enc -base64`\n";
-            string str8 = str7 + "admin_sid=`" + this.admin_sid + "`\n";
-            string str9 = str8 + "name_source=" + this.shell_quote(this.cgi_name.Text) + "\n";
-            string str10 = str9 + "cgi_wait=" + this.cgi_wait + "\n";
-            string str11 = str10 + "cgi_start=" + this.cgi_start.Value.ToString() + "\n";
-            string str12 = str11 + "cgi_end=" + this.cgi_end.Value.ToString() + "\n\n";
-            string str13 = str12 + "for((i=$cgi_start;i<=$cgi_end;i++));do\n";
-            string str14 = str13 + "use_name=\"$name_source\"\n";
-            string str15 = str14 + "for((loop_i=$(echo $i | wc -L | tr -d \" \");loop_i<$(echo $cgi_end | wc -L | tr -d \" \");loop_i++));do\n";
-            string str16 = str15 + "use_name=$use_name\"0\"\n";
-            string str17 = str16 + "done\n\n";
-            string str18 = str17 + "use_name=\"$use_name\"$i\n";
+            string script = "#!/bin/sh\n\n";
+            script += addinfo_lines;
+            script += "/bin/echo 0 > /tmp/cgi_send_cmd_progress\n";
+            script += "msv2_sid=`" + this.msv2_sid + "`\n";
+            script += "admin_pwd=`/bin/busybox echo -n " + this.shell_quote(this.nas_pw.Text) + " | /usr/bin/openssl enc -base64`\n";
+            script += "admin_sid=`" + this.admin_sid + "`\n";
+            script += "name_source=" + this.shell_quote(this.cgi_name.Text) + "\n";
+            script += "cgi_wait=" + this.cgi_wait + "\n";
+            script += "cgi_start=" + this.cgi_start.Value.ToString() + "\n";
+            script += "cgi_end=" + this.cgi_end.Value.ToString() + "\n\n";
+            script += "for((i=$cgi_start;i<=$cgi_end;i++));do\n";
+            script += "use_name=\"$name_source\"\n";
+            script += "for((loop_i=$(echo $i | wc -L | tr -d \" \");loop_i<$(echo $cgi_end | wc -L | tr -d \" \");loop_i++));do\n";
+            script += "use_name=$use_name\"0\"\n";
+            script += "done\n\n";
+            script += "use_name=\"$use_name\"$i\n";
             int batch_size = 30;
             if (this.cgi_mission.Text.Contains("System Log"))
             {
-              string str19 = str18;
-              string cgiCmd = this.cgi_cmd;
-              char[] chArray = new char[1]{ '^' };
-              string str20 = cgiCmd.Split(chArray)[0];
-              str18 = str19 + str20 + "\n";
-              str18 += "while [ \"$(/bin/ps|/bin/grep $cgi_wait|/bin/grep -v grep)\" != \"\" ];do /bin/sleep 2;done\n\n";
+              script += this.cgi_cmd.Split('^')[0] + "\n";
+              script += "while [ \"$(/bin/ps|/bin/grep $cgi_wait|/bin/grep -v grep)\" != \"\" ];do /bin/sleep 2;done\n\n";
             }
             else if (!this.cgi_mission.Text.Contains("Link-URL") || link_total <= batch_size)
             {
               for (int i = 0; i <= 1024; ++i)
               {
-                if (!(this.cgi_cmd.Split('^')[i] != "none")) break;
-                this.cgi_wait = Enumerable.Last<string>((IEnumerable<string>) this.cgi_cmd.Split('^')[i].Split('?')[0].Split('/'));
-                str18 += string.Format("cgi_wait={0}\n", (object) this.cgi_wait);
-                string str19 = str18;
-                string cgiCmd = this.cgi_cmd;
-                char[] chArray = new char[1]{ '^' };
-                string str20 = cgiCmd.Split(chArray)[i];
-                string str21 = str19 + "/usr/bin/wget --keep-session-cookies \"" + str20 + "\"  --load-cookies=/tmp/wget.cooks --save-cookies=/tmp/wget.cooks -O /tmp/wget.feeback --no-check-certificate 1>/tmp/wget.out1 2>/tmp/wget.out2\n";
-                str18 = str21 + "while [ \"$(/bin/ps|/bin/grep $cgi_wait|/bin/grep -v grep)\" != \"\" ];do /bin/sleep 5;done\n";
+                if (this.cgi_cmd.Split('^')[i] == "none") break;
+                this.cgi_wait = this.cgi_cmd.Split('^')[i].Split('?')[0].Split('/').Last();
+                script += string.Format("cgi_wait={0}\n", this.cgi_wait);
+                script += "/usr/bin/wget --keep-session-cookies \"" + this.cgi_cmd.Split('^')[i] + "\"  --load-cookies=/tmp/wget.cooks --save-cookies=/tmp/wget.cooks -O /tmp/wget.feeback --no-check-certificate 1>/tmp/wget.out1 2>/tmp/wget.out2\n";
+                script += "while [ \"$(/bin/ps|/bin/grep $cgi_wait|/bin/grep -v grep)\" != \"\" ];do /bin/sleep 5;done\n";
               }
             }
             else
@@ -342,44 +332,44 @@ namespace GallaLio
               int batch_rest = link_total % batch_size;
               for (int batch = 0; batch < batch_count; ++batch)
               {
-                string str19 = "";
+                string batch_cmd = "";
                 if (batch < batch_count - 1 || batch_rest == 0)
                 {
                   batch_end = (batch + 1) * batch_size;
-                  string str20 = this.cgi_cmd.Replace("for((j=1;j<=\"$addinfo0\";j++))", string.Format("for((j={0};j<={1};j++))", (object) (batch * batch_size + 1), (object) batch_end));
-                  str19 = str20.Replace("for((j=1;j<=$addinfo0;j++))", string.Format("for((j={0};j<={1};j++))", (object) (batch * batch_size + 1), (object) batch_end)).Replace("file_total=$addinfo0", string.Format("file_total={0}", (object) batch_size)).Replace("file_total=\"$addinfo0\"", string.Format("file_total={0}", (object) batch_size)).Replace("limit=\"$addinfo0\"", string.Format("limit={0}", (object) batch_size)).Replace("limit=$addinfo0", string.Format("limit={0}", (object) batch_size));
+                  batch_cmd = this.cgi_cmd.Replace("for((j=1;j<=\"$addinfo0\";j++))", string.Format("for((j={0};j<={1};j++))", batch * batch_size + 1, batch_end));
+                  batch_cmd = batch_cmd.Replace("for((j=1;j<=$addinfo0;j++))", string.Format("for((j={0};j<={1};j++))", batch * batch_size + 1, batch_end)).Replace("file_total=$addinfo0", string.Format("file_total={0}", batch_size)).Replace("file_total=\"$addinfo0\"", string.Format("file_total={0}", batch_size)).Replace("limit=\"$addinfo0\"", string.Format("limit={0}", batch_size)).Replace("limit=$addinfo0", string.Format("limit={0}", batch_size));
                 }
                 else
                 {
                   batch_end = batch * batch_size + batch_rest;
-                  string str20 = this.cgi_cmd.Replace("for((j=1;j<=\"$addinfo0\";j++))", string.Format("for((j={0};j<={1};j++))", (object) (batch * batch_size + 1), (object) batch_end));
-                  str19 = str20.Replace("for((j=1;j<=$addinfo0;j++))", string.Format("for((j={0};j<={1};j++))", (object) (batch * batch_size + 1), (object) batch_end)).Replace("file_total=$addinfo0", string.Format("file_total={0}", (object) batch_rest)).Replace("file_total=\"$addinfo0\"", string.Format("file_total={0}", (object) batch_rest)).Replace("limit=\"$addinfo0\"", string.Format("limit={0}", (object) batch_rest)).Replace("limit=$addinfo0", string.Format("limit={0}", (object) batch_rest));
+                  batch_cmd = this.cgi_cmd.Replace("for((j=1;j<=\"$addinfo0\";j++))", string.Format("for((j={0};j<={1};j++))", batch * batch_size + 1, batch_end));
+                  batch_cmd = batch_cmd.Replace("for((j=1;j<=$addinfo0;j++))", string.Format("for((j={0};j<={1};j++))", batch * batch_size + 1, batch_end)).Replace("file_total=$addinfo0", string.Format("file_total={0}", batch_rest)).Replace("file_total=\"$addinfo0\"", string.Format("file_total={0}", batch_rest)).Replace("limit=\"$addinfo0\"", string.Format("limit={0}", batch_rest)).Replace("limit=$addinfo0", string.Format("limit={0}", batch_rest));
                 }
-                string[] urls = str19.Split('^');
-                foreach (string str20 in urls)
+                string[] urls = batch_cmd.Split('^');
+                foreach (string url in urls)
                 {
-                  if (str20.Contains("none")) break;
-                  this.cgi_wait = Enumerable.Last<string>((IEnumerable<string>) str20.Split('?')[0].Split('/'));
-                  str18 += string.Format("cgi_wait={0}\n", (object) this.cgi_wait);
-                  str18 += string.Format("/usr/bin/wget --keep-session-cookies \"{0}\" --load-cookies=/tmp/wget.cooks --save-cookies=/tmp/wget.cooks -O /tmp/wget.feeback --no-check-certificate 1>/tmp/wget.out1 2>/tmp/wget.out2\n", (object) str20);
-                  str18 += "while [ \"$(/bin/ps|/bin/grep $cgi_wait|/bin/grep -v grep)\" != \"\" ];do /bin/sleep 5;done\n\n";
+                  if (url.Contains("none")) break;
+                  this.cgi_wait = url.Split('?')[0].Split('/').Last();
+                  script += string.Format("cgi_wait={0}\n", this.cgi_wait);
+                  script += string.Format("/usr/bin/wget --keep-session-cookies \"{0}\" --load-cookies=/tmp/wget.cooks --save-cookies=/tmp/wget.cooks -O /tmp/wget.feeback --no-check-certificate 1>/tmp/wget.out1 2>/tmp/wget.out2\n", url);
+                  script += "while [ \"$(/bin/ps|/bin/grep $cgi_wait|/bin/grep -v grep)\" != \"\" ];do /bin/sleep 5;done\n\n";
                 }
-                str18 = str18 + "/bin/echo $[ " + batch_end.ToString() + "*1000/" + link_total.ToString() + " ] > /tmp/cgi_send_cmd_progress\n";
+                script += "/bin/echo $[ " + batch_end.ToString() + "*1000/" + link_total.ToString() + " ] > /tmp/cgi_send_cmd_progress\n";
               }
             }
 
-            str18 += "/bin/echo $[ $[$i-$cgi_start+1]*1000/$[$cgi_end-$cgi_start+1] ] > /tmp/cgi_send_cmd_progress\n";
-            string str22 = str18 + "\ndone\n\n";
-            string str23 = str22 + "/bin/echo -- Create Finish --\necho\n";
-            string str24 = str23 + "/bin/echo    Sid = $msv2_sid $admin_sid\n";
-            string str25 = str24 + "/bin/echo   Name = $name_source\n";
-            string str26 = str25 + "/bin/echo Create = $cgi_start - $cgi_end\n";
-            string str27 = str26 + "/bin/echo    CGI = $cgi_wait\n";
-            string commad_to_sent = str27 + echo_lines;
+            script += "/bin/echo $[ $[$i-$cgi_start+1]*1000/$[$cgi_end-$cgi_start+1] ] > /tmp/cgi_send_cmd_progress\n";
+            script += "\ndone\n\n";
+            script += "/bin/echo -- Create Finish --\necho\n";
+            script += "/bin/echo    Sid = $msv2_sid $admin_sid\n";
+            script += "/bin/echo   Name = $name_source\n";
+            script += "/bin/echo Create = $cgi_start - $cgi_end\n";
+            script += "/bin/echo    CGI = $cgi_wait\n";
+            script += echo_lines;
 
             btnInterruptCommand.Visible = true;
             this.lets_go_get_performance(1);
-            sent_and_run_command(string.Format("/bin/echo {0} > /tmp/{1};/bin/chmod 755 /tmp/{1};/tmp/{1}", (object) this.shell_quote(commad_to_sent), (object) "QNAPTACGICommand"));
+            sent_and_run_command(string.Format("/bin/echo {0} > /tmp/{1};/bin/chmod 755 /tmp/{1};/tmp/{1}", this.shell_quote(script), "QNAPTACGICommand"));
             this.lets_go_get_performance(0);
             btnInterruptCommand.Visible = false;
             if (string.IsNullOrEmpty(new_command_feeback) && this.bInterruptCommand)
