@@ -230,10 +230,10 @@ namespace GallaLio
 			this.schedule_watch_walker = new System.ComponentModel.BackgroundWorker();
 			this.watch_nas_clock = new System.Windows.Forms.Timer(this.components);
 			this.schedule_count_down = new System.Windows.Forms.Timer(this.components);
-			this.http_senter = new System.ComponentModel.BackgroundWorker();
+			this.http_sender = new System.ComponentModel.BackgroundWorker();
 			this.go_get_usb = new System.Windows.Forms.Timer(this.components);
-			this.script_senter_run = new System.ComponentModel.BackgroundWorker();
-			this.script_scenter_clean = new System.ComponentModel.BackgroundWorker();
+			this.script_sender_run = new System.ComponentModel.BackgroundWorker();
+			this.script_sender_clean = new System.ComponentModel.BackgroundWorker();
 			this.guidebox.SuspendLayout();
 			this.main_tab_control.SuspendLayout();
 			this.tabPage1.SuspendLayout();
@@ -2160,22 +2160,22 @@ namespace GallaLio
 			this.schedule_count_down.Interval = 1000;
 			this.schedule_count_down.Tick += new System.EventHandler(this.schedule_count_down_Tick);
 			// 
-			// http_senter
+			// http_sender
 			// 
-			this.http_senter.DoWork += new System.ComponentModel.DoWorkEventHandler(this.http_senter_DoWork);
+			this.http_sender.DoWork += new System.ComponentModel.DoWorkEventHandler(this.http_sender_DoWork);
 			// 
 			// go_get_usb
 			// 
 			this.go_get_usb.Interval = 2000;
 			this.go_get_usb.Tick += new System.EventHandler(this.go_get_usb_Tick);
 			// 
-			// script_senter_run
+			// script_sender_run
 			// 
-			this.script_senter_run.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
+			this.script_sender_run.DoWork += new System.ComponentModel.DoWorkEventHandler(this.script_sender_run_DoWork);
 			// 
-			// script_scenter_clean
+			// script_sender_clean
 			// 
-			this.script_scenter_clean.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker2_DoWork);
+			this.script_sender_clean.DoWork += new System.ComponentModel.DoWorkEventHandler(this.script_sender_clean_DoWork);
 			// 
 			// QATT_Main_Form
 			// 

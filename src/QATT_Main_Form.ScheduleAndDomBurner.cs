@@ -541,7 +541,7 @@ namespace GallaLio
 		
 		////=====================================================
 		////================ Full Image Sender START =================
-		void http_senter_DoWork(object sender, DoWorkEventArgs e)
+		void http_sender_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// A minimal HTTP server that sends one file. It accepts a single connection on port
 			// 8080 at the PC's address, sends a 200 status and a Content-Length header, then copies
@@ -787,10 +787,10 @@ namespace GallaLio
 			fullimage_burn.Enabled = false;
 			fullimage_status.ForeColor = Color.Black;
 			sent_and_run_command("/bin/echo " + the_image_size + " > /tmp/fullimage_size");
-			if (!http_senter.IsBusy)
+			if (!http_sender.IsBusy)
 			{
 				http_sender_file_path = fullimage_path.Text;
-				http_senter.RunWorkerAsync();
+				http_sender.RunWorkerAsync();
 				
 				fullimage_status.Text = "Copying fullimage to NAS...";
 				sent_and_run_command("[ -e /share/Public ] && /bin/ln -s /share/Public /tmp/fullimage || /bin/echo NO_VOLUME");
@@ -884,10 +884,10 @@ namespace GallaLio
 			label1.Visible = true;
 			fullimage_burn.Enabled = false;
 			fullimage_status.ForeColor = Color.Black;
-			if (!http_senter.IsBusy)
+			if (!http_sender.IsBusy)
 			{
 				http_sender_file_path = fullimage_path.Text;
-				http_senter.RunWorkerAsync();
+				http_sender.RunWorkerAsync();
 			}
 			
 			// The device must exist before anything is written. The same command clears

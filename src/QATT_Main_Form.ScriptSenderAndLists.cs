@@ -165,11 +165,11 @@ namespace GallaLio
             button1.Enabled = false;  // 更改為非同步方式
             // ms is assigned before the worker starts, because the worker reads it.
             ms = the_mission.Text;
-            script_senter_run.RunWorkerAsync();
+            script_sender_run.RunWorkerAsync();
             // Polls the worker every 50 ms while pumping messages, copying the worker's progress
             // text in wd to the status label; the worker runs on another thread and only writes
             // wd.
-            while (script_senter_run.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = wd; }
+            while (script_sender_run.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = wd; }
             // Any final text other than the exact success string, including a mid-step message
             // left by a failing worker, is reported as a failure.
             if (wd != "Setup succeed.")
@@ -181,7 +181,7 @@ namespace GallaLio
             if (wd == "Setup succeed.") { reboot_nas(); }
         } // Send Script
 
-        void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        void script_sender_run_DoWork(object sender, DoWorkEventArgs e)
         {
             Scp scp = new Scp(nas_ip.Text, "admin", nas_pw.Text);
             scp.Connect();
@@ -246,7 +246,7 @@ namespace GallaLio
             status.Text = wd;
         }
         
-        void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
+        void script_sender_clean_DoWork(object sender, DoWorkEventArgs e)
         {
             SshExec sshExec = new SshExec(nas_ip.Text, "admin", nas_pw.Text);
             sshExec.Connect();
@@ -279,8 +279,8 @@ namespace GallaLio
         {
             wd = "Removing restart_test.sh...";
             button2.Enabled = false; // 更改為非同步方式
-            script_scenter_clean.RunWorkerAsync();
-            while (script_scenter_clean.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = wd; }
+            script_sender_clean.RunWorkerAsync();
+            while (script_sender_clean.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = wd; }
             if (wd != "Remove succeed.")
             { wd = "Sent command failed."; }
             status.Text = wd;
@@ -446,8 +446,8 @@ namespace GallaLio
             {
                 // 前置動作：傳輸CGI CMD
                 http_sender_file_path = "Libs/arm_pack.tgz";
-                if (!http_senter.IsBusy)
-                { http_senter.RunWorkerAsync(); }
+                if (!http_sender.IsBusy)
+                { http_sender.RunWorkerAsync(); }
                 // 後置動作：安裝ARM內搭掛件
                 sent_and_run_command("/bin/sleep 1;/bin/busybox " +
                                      "/usr/bin/wget http://" + pc_ip + ":8080 -O /tmp/arm_pack.tgz -q;" +

@@ -655,7 +655,7 @@ namespace GallaLio
         private System.Windows.Forms.Timer watch_nas_clock;
         private TabPage tabPage10;
         private System.Windows.Forms.Timer schedule_count_down;
-        private System.ComponentModel.BackgroundWorker http_senter;
+        private System.ComponentModel.BackgroundWorker http_sender;
         private Button fullimage_browse;
         private Label label53;
         private Button fullimage_burn;
@@ -695,8 +695,8 @@ namespace GallaLio
         private Button button3;
         private Button button4;
         private Button button5;
-        private System.ComponentModel.BackgroundWorker script_senter_run;
-        private System.ComponentModel.BackgroundWorker script_scenter_clean;
+        private System.ComponentModel.BackgroundWorker script_sender_run;
+        private System.ComponentModel.BackgroundWorker script_sender_clean;
         private GroupBox groupBox14;
         private Label label49;
         private Label label68;

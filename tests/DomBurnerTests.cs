@@ -36,7 +36,7 @@ namespace ZENRATEC_Testing_Assistant.Tests
                 run.Click("fullimage_burn");
                 Assert.True(run.Text("fullimage_status") == "Completed, Checksum is Correct.", run.Text("fullimage_status") + run.Nas("cat /tmp/wget_2out; date"));
                 Assert.Equal(body.Length + "\n", run.Nas("stat -c %s /dev/sdy"));
-                yield return () => !run.Get<System.ComponentModel.BackgroundWorker>("http_senter").IsBusy;
+                yield return () => !run.Get<System.ComponentModel.BackgroundWorker>("http_sender").IsBusy;
 
                 File.WriteAllText(image + ".cksum", "12345 " + body.Length + " full.img\n");
                 run.Click("fullimage_browse");
