@@ -161,24 +161,24 @@ namespace GallaLio
                 sent_sata_speed = "/sbin/setcfg rdt disk_speed 3";
             if (comboBox1.SelectedIndex == 2)
                 sent_sata_speed = "/sbin/setcfg rdt disk_speed 1";
-            wd = "Senting script...";
+            script_status = "Senting script...";
             button1.Enabled = false;  // 更改為非同步方式
-            // ms is assigned before the worker starts, because the worker reads it.
-            ms = the_mission.Text;
+            // script_mission is assigned before the worker starts, because the worker reads it.
+            script_mission = the_mission.Text;
             script_sender_run.RunWorkerAsync();
             // Polls the worker every 50 ms while pumping messages, copying the worker's progress
-            // text in wd to the status label; the worker runs on another thread and only writes
-            // wd.
-            while (script_sender_run.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = wd; }
+            // text in script_status to the status label; the worker runs on another thread and
+            // only writes script_status.
+            while (script_sender_run.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = script_status; }
             // Any final text other than the exact success string, including a mid-step message
             // left by a failing worker, is reported as a failure.
-            if (wd != "Setup succeed.")
-            { wd = "Sent script failed."; }
-            status.Text = wd;
+            if (script_status != "Setup succeed.")
+            { script_status = "Sent script failed."; }
+            status.Text = script_status;
             button1.Enabled = true;
 
             // 自動重開機
-            if (wd == "Setup succeed.") { reboot_nas(); }
+            if (script_status == "Setup succeed.") { reboot_nas(); }
         } // Send Script
 
         void script_sender_run_DoWork(object sender, DoWorkEventArgs e)
@@ -187,7 +187,7 @@ namespace GallaLio
             scp.Connect();
             SshExec sshExec = new SshExec(nas_ip.Text, "admin", nas_pw.Text);
             sshExec.Connect();
-            wd = "Mounting flash...";
+            script_status = "Mounting flash...";
             sshExec.RunCommand(sent_sata_speed);
             // Both mounts are tried onto the same point; whichever device exists on this model
             // succeeds and the other fails quietly, and the df check below only asks whether
@@ -195,7 +195,7 @@ namespace GallaLio
             sshExec.RunCommand("mount /dev/sdx6 /tmp/config");  //mount /dev/sdx6
             sshExec.RunCommand("mount /dev/mtdblock5 /tmp/config");  //mount mtd (TS-110)
             Thread.Sleep(200);
-            wd = sshExec.RunCommand("if [ \"$(df | /bin/grep config)\" == \"\" ]; "
+            script_status = sshExec.RunCommand("if [ \"$(df | /bin/grep config)\" == \"\" ]; "
                                   + "then /bin/echo Mount flash failed.;"
                                   + "else /bin/echo Mount flash succeed.;"
                                   + "fi").ToString();
@@ -203,10 +203,10 @@ namespace GallaLio
             // third space-separated word minus its trailing period is "succeed" only on success;
             // any other output shape (for example fewer than three words) throws here instead of
             // taking the else branch.
-            if (wd.Split(' ')[2].Split('.')[0] == "succeed")
+            if (script_status.Split(' ')[2].Split('.')[0] == "succeed")
             {
                 Thread.Sleep(200);
-                wd = "Writing restart_test.sh...";
+                script_status = "Writing restart_test.sh...";
                 scp.Put("Libs/SS_Restart_Test.sh", "/tmp/config/restart_test.sh");
                 // autorun.sh is rewritten with ">" first and then appended with ">>", so running
                 // setup twice leaves exactly two lines, not duplicates.
@@ -215,22 +215,22 @@ namespace GallaLio
                 sshExec.RunCommand("/bin/chmod 755 /tmp/config/autorun.sh");
                 sshExec.RunCommand("/bin/chmod 755 /tmp/config/restart_test.sh");
                 Thread.Sleep(200);
-                wd = "Senting configuration...";
+                script_status = "Senting configuration...";
                 // Free-text values go through shell_quote before reaching the remote shell; the
                 // numeric and boolean values are formatted by .NET and carry no quotes.
                 sshExec.RunCommand(string.Format("/sbin/setcfg RSP {0} {1}", "WRITE_USB", shell_quote(log_usb.Text)));
                 sshExec.RunCommand(string.Format("/sbin/setcfg RSP {0} {1}", "POWER_ON_OFF_INTERVAL", power_int.Value.ToString()));
                 sshExec.RunCommand(string.Format("/sbin/setcfg RSP {0} {1}", "DROP_OUT_STOP", drop_stop.Checked.ToString()));
-                sshExec.RunCommand(string.Format("/sbin/setcfg RSP {0} {1}", "MISSION", shell_quote(ms)));
+                sshExec.RunCommand(string.Format("/sbin/setcfg RSP {0} {1}", "MISSION", shell_quote(script_mission)));
                 sshExec.RunCommand(string.Format("/sbin/setcfg RSP {0} {1}", "EXE_TIMES", test_times.Value.ToString()));
                 Thread.Sleep(200);
-                wd = "Un-mounting flash...";
+                script_status = "Un-mounting flash...";
                 sshExec.RunCommand("umount /tmp/config");
                 Thread.Sleep(200);
-                // wd is set to "Setup succeed." before pic_raw runs; button5_Click compares
-                // against this exact string to decide whether to reboot, so the two literals must
-                // stay identical.
-                wd = "Setup succeed.";
+                // script_status is set to "Setup succeed." before pic_raw runs; button5_Click
+                // compares against this exact string to decide whether to reboot, so the two
+                // literals must stay identical.
+                script_status = "Setup succeed.";
                 sshExec.RunCommand("pic_raw 80");
             }
             else
@@ -241,9 +241,9 @@ namespace GallaLio
 
         private void reboot_nas()
         {
-            wd = "Rebooting NAS...";
+            script_status = "Rebooting NAS...";
             sent_and_run_command("reboot");
-            status.Text = wd;
+            status.Text = script_status;
         }
         
         void script_sender_clean_DoWork(object sender, DoWorkEventArgs e)
@@ -251,39 +251,39 @@ namespace GallaLio
             SshExec sshExec = new SshExec(nas_ip.Text, "admin", nas_pw.Text);
             sshExec.Connect();
             Thread.Sleep(300);
-            wd = "Mounting flash...";
+            script_status = "Mounting flash...";
             sshExec.RunCommand("mount /dev/sdx6 /tmp/config");
             sshExec.RunCommand("mount /dev/mtdblock5 /tmp/config");
             Thread.Sleep(300);
-            wd = "Stoping restart_test.sh...";
+            script_status = "Stoping restart_test.sh...";
             // killall is followed by kill -9 on the pids so a script that ignores the first signal
             // is still stopped before its files are removed.
             sshExec.RunCommand("killall restart_test.sh");
             sshExec.RunCommand("kill -9 `pidof restart_test.sh`");
             Thread.Sleep(300);
-            wd = "Removing restart_test.sh...";
+            script_status = "Removing restart_test.sh...";
             sshExec.RunCommand("rm -rf /tmp/config/restart_test.sh");
             sshExec.RunCommand("rm -rf /tmp/config/autorun.sh");
             Thread.Sleep(300);
-            wd = "Un-mounting flash...";
+            script_status = "Un-mounting flash...";
             sshExec.RunCommand("umount /tmp/config");
             Thread.Sleep(300);
             // Like the setup worker, the success text must match the literal checked in
             // button4_Click.
-            wd = "Remove succeed.";
+            script_status = "Remove succeed.";
             sshExec.RunCommand("pic_raw 80");
             sshExec.Close();
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            wd = "Removing restart_test.sh...";
+            script_status = "Removing restart_test.sh...";
             button2.Enabled = false; // 更改為非同步方式
             script_sender_clean.RunWorkerAsync();
-            while (script_sender_clean.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = wd; }
-            if (wd != "Remove succeed.")
-            { wd = "Sent command failed."; }
-            status.Text = wd;
+            while (script_sender_clean.IsBusy) { Application.DoEvents(); Thread.Sleep(50); status.Text = script_status; }
+            if (script_status != "Remove succeed.")
+            { script_status = "Sent command failed."; }
+            status.Text = script_status;
             button2.Enabled = true;
         }
 

@@ -78,8 +78,8 @@ namespace GallaLio
         int burn_progress_100;
         int the_dom_size;
         int fullimage_progress;
-        string ms;
-        string wd;
+        string script_mission;
+        string script_status;
         string sent_sata_speed = "auto";
         #region Start_Up
         public QATT_Main_Form()
