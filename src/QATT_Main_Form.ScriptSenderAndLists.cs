@@ -400,12 +400,12 @@ namespace GallaLio
             // Format: each subitem followed by a backtick, each row ending in SAVE_LIST_END_HERE
             // and CRLF, and one extra marker on the last line. load_a_listview depends on this
             // layout.
-            string BUFFER = ""; string Ruffer = "";
+            string BUFFER = ""; string row = "";
             for (int i = 0; i <= the_listview.Items.Count - 1; i++)
-            { Ruffer = "";
+            { row = "";
               for (int j = 0; j <= the_listview.Items[i].SubItems.Count - 1; j++)
-              { Ruffer = Ruffer + the_listview.Items[i].SubItems[j].Text + "`"; }
-              BUFFER = BUFFER + Ruffer + "SAVE_LIST_END_HERE\r\n"; }
+              { row = row + the_listview.Items[i].SubItems[j].Text + "`"; }
+              BUFFER = BUFFER + row + "SAVE_LIST_END_HERE\r\n"; }
             BUFFER += "SAVE_LIST_END_HERE";
             File.WriteAllText("Libs/" + the_listview.Name.ToString() + ".db", BUFFER);
         }
@@ -424,16 +424,15 @@ namespace GallaLio
                     {
                         // Rows are split on "^" after CRLF is turned into it, so a stored text
                         // holding "^" or a backtick would break the row apart on load.
-                        string Ruffer = BUFFER.Replace("\r\n", "^").Split('^')[i]; string A;
-                        A = Ruffer.Split('`')[0];
-                        if (A.Contains("SAVE_LIST_END_HERE")) break;
-                        the_listview.Items.Add(A, A, 0);
+                        string row = BUFFER.Replace("\r\n", "^").Split('^')[i];
+                        string first_cell = row.Split('`')[0];
+                        if (first_cell.Contains("SAVE_LIST_END_HERE")) break;
+                        the_listview.Items.Add(first_cell, first_cell, 0);
                         for (int j = 1; j <= 10000; j++)
                         {
-                            string B;
-                            B = Ruffer.Split('`')[j];
-                            if (B.Contains("SAVE_LIST_END_HERE")) break;
-                            the_listview.Items[i].SubItems.Add(B);
+                            string cell = row.Split('`')[j];
+                            if (cell.Contains("SAVE_LIST_END_HERE")) break;
+                            the_listview.Items[i].SubItems.Add(cell);
                         }
                     }
                 }
