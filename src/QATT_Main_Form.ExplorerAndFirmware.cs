@@ -180,8 +180,6 @@ namespace GallaLio
         }
         void QATT_Main_Form_DragDrop(object sender, DragEventArgs e)
         {
-            string strData = DataFormats.GetFormat(DataFormats.Text).ToString();
-
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
 
             foreach (string f in files)
@@ -495,9 +493,9 @@ namespace GallaLio
             inputBox.Width = 150;
             inputBox.Parent = prompt;
             inputBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-            inputBox.Maximum = (decimal)nMaxValue;
-            inputBox.Minimum = (decimal)nMinValue;
-            inputBox.Value = (decimal)nDefault;
+            inputBox.Maximum = nMaxValue;
+            inputBox.Minimum = nMinValue;
+            inputBox.Value = nDefault;
 
             Label inputHint = new Label();
             inputHint.Text = strHint;
@@ -632,7 +630,7 @@ namespace GallaLio
 
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    this.cbFirmwareImageFiles.Text = openFileDialog.FileName.ToString();
+                    this.cbFirmwareImageFiles.Text = openFileDialog.FileName;
                 }
             }
 
@@ -778,7 +776,7 @@ namespace GallaLio
                         strTemp = back_ssh_feeback + " 0 0 0 0 0";
                         
                         progressBar2.Value = Convert.ToInt32(strTemp.Split(' ')[3]) * 33 / 10;
-                        label14.Text = ((Convert.ToInt32(strTemp.Split(' ')[3]) * 1) / 3).ToString();
+                        label14.Text = (Convert.ToInt32(strTemp.Split(' ')[3]) / 3).ToString();
                     }
                 }
 
@@ -828,7 +826,7 @@ namespace GallaLio
                         nFakePercentCount += 70;
                         if (nFakePercentCount > 1000)
                         {
-                            if (progressBar2.Value != 1000)
+                            if (progressBar2.Value != progressBar2.Maximum)
                             {
                                 progressBar2.Value = progressBar2.Value + 1;
                                 nFakePercentCount = 0;
@@ -849,7 +847,7 @@ namespace GallaLio
                     {
                         
                         label14.Text = "100";
-                        progressBar2.Value = 1000;
+                        progressBar2.Value = progressBar2.Maximum;
                         
                     }
                     

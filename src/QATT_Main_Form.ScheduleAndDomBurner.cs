@@ -585,9 +585,9 @@ namespace GallaLio
 			Open_dialog.Title = "Select a Fullimage File";
 			if (Open_dialog.ShowDialog() == DialogResult.OK)
 			{
-				if (File.Exists(Open_dialog.FileName.ToString()))
+				if (File.Exists(Open_dialog.FileName))
 				{
-					fullimage_path.Text = Open_dialog.FileName.ToString();
+					fullimage_path.Text = Open_dialog.FileName;
 					var image_size_var = new FileInfo(fullimage_path.Text);
                     the_image_size = image_size_var.Length.ToString();
                     // really_image_size is overwritten later from the device size during the

@@ -198,7 +198,7 @@ namespace GallaLio
             script_status = sshExec.RunCommand("if [ \"$(df | /bin/grep config)\" == \"\" ]; "
                                   + "then /bin/echo Mount flash failed.;"
                                   + "else /bin/echo Mount flash succeed.;"
-                                  + "fi").ToString();
+                                  + "fi");
             // The remote script echoes "Mount flash failed." or "Mount flash succeed.", so the
             // third space-separated word minus its trailing period is "succeed" only on success;
             // any other output shape (for example fewer than three words) throws here instead of
@@ -407,14 +407,14 @@ namespace GallaLio
               { row = row + the_listview.Items[i].SubItems[j].Text + "`"; }
               BUFFER = BUFFER + row + "SAVE_LIST_END_HERE\r\n"; }
             BUFFER += "SAVE_LIST_END_HERE";
-            File.WriteAllText("Libs/" + the_listview.Name.ToString() + ".db", BUFFER);
+            File.WriteAllText("Libs/" + the_listview.Name + ".db", BUFFER);
         }
 
         void load_a_listview(ListView the_listview)
         {
-            if (File.Exists("Libs/" + the_listview.Name.ToString() + ".db"))
+            if (File.Exists("Libs/" + the_listview.Name + ".db"))
             {
-                string BUFFER = File.ReadAllText("Libs/" + the_listview.Name.ToString() + ".db");
+                string BUFFER = File.ReadAllText("Libs/" + the_listview.Name + ".db");
                 if (BUFFER.Contains("SAVE_LIST_END_HERE"))
                 {
                     the_listview.Items.Clear();
