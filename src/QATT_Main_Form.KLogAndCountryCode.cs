@@ -188,8 +188,7 @@ namespace GallaLio
                     intCountTotal = 0;
                     bool bFound = false;
                     
-                    string strTmp = slKLogKeywords[x];
-                    string strKeywordItem = strTmp.Split('=')[0].Trim();
+                    string strKeywordItem = slKLogKeywords[x].Split('=')[0].Trim();
                     // Each entry must look like "Category = word1,word2"; an entry without '='
                     // makes index 1 throw.
                     string strKeywordVal = slKLogKeywords[x].Split('=')[1].Trim();

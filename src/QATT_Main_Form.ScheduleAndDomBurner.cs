@@ -322,18 +322,18 @@ namespace GallaLio
 				sendCommand.Connect();
 				if (sendCommand.Connected)
 				{
-					string cmd = sendCommand.RunCommand("[ -e /schedule_nas_is_runing ] && /bin/cat /schedule_nas_is_runing || /bin/echo booted");
+					string running_state = sendCommand.RunCommand("[ -e /schedule_nas_is_runing ] && /bin/cat /schedule_nas_is_runing || /bin/echo booted");
 					// "ing" matches progress text such as "Updating" as well as "booted" itself.
 					// Either way the raw output becomes the row's status.
-					if (cmd.Contains("ing") || cmd.Contains("ERROR"))
+					if (running_state.Contains("ing") || running_state.Contains("ERROR"))
 					{
-						schedule_watch_exelog = cmd;
+						schedule_watch_exelog = running_state;
 					}
 
 					// "booted" means the status file is missing. The settings and scripts are
 					// pushed again and go_initial is started, because a copy in /sbin may not
 					// survive the reboot after the update.
-					if (cmd.Contains("booted"))
+					if (running_state.Contains("booted"))
 					{
 						sendCommand.RunCommand("/sbin/setcfg schedule_nas update " + shell_quote(schedule_watch_update));
 						sendCommand.RunCommand("/sbin/setcfg schedule_nas initial " + shell_quote(schedule_watch_initial));
@@ -355,7 +355,7 @@ namespace GallaLio
 
 					// Checked last, so completion overrides any earlier text and shows a fixed
 					// message.
-					if (cmd.Contains("omplete"))
+					if (running_state.Contains("omplete"))
 					{
 						schedule_watch_exelog = "Mission Completed.";
 					}

@@ -166,9 +166,9 @@ namespace GallaLio
         private void add_quick_menu(string add_item)
         {
             // The index read before Add is the index of the new item.
-            int b = quick_tool_list.Items.Count;
+            int index = quick_tool_list.Items.Count;
             quick_tool_list.Items.Add(add_item);
-            quick_tool_list.Items[b].ImageKey = add_item;
+            quick_tool_list.Items[index].ImageKey = add_item;
         }
 
         /// <summary>
@@ -419,17 +419,17 @@ namespace GallaLio
                 sent_and_run_command("qatt receive_information");
                 // Appending ",end_here" ensures at least two comma-separated fields, so index 1
                 // exists and the parse loop below always finds a stop marker.
-                string second_try = new_command_feeback + ",end_here";
+                string nas_information = new_command_feeback + ",end_here";
                 // If the second field is the marker, the helper returned no model, so it is read
                 // from the device config instead.
-                if (second_try.Split(',')[1].Contains("end_here"))
+                if (nas_information.Split(',')[1].Contains("end_here"))
                 {
                     sent_and_run_command_quiet("/sbin/getcfg system model");                    
                     internal_model = new_command_feeback;
                 }
                 else
                 {
-                    internal_model = second_try.Split(',')[1];
+                    internal_model = nas_information.Split(',')[1];
                 }
                 nas_info_list.Items.Clear();
 
@@ -437,17 +437,17 @@ namespace GallaLio
                 // "No_Info" or lacking ':' are skipped.
                 for (int j = 0; j <= 100; j++)
                 {
-                    if (second_try.Split(',')[j].Contains("end_here"))
+                    if (nas_information.Split(',')[j].Contains("end_here"))
                     {
                         break;
                     }
-                    if (!second_try.Split(',')[j].Contains("No_Info"))
+                    if (!nas_information.Split(',')[j].Contains("No_Info"))
                     {
-                        if (second_try.Split(',')[j].Contains(":"))
+                        if (nas_information.Split(',')[j].Contains(":"))
                         {
                             // The padding ensures name and value fields exist even when the field
                             // has nothing after ':'.
-                            string the_full_info = second_try.Split(',')[j] + ":No_Info:No_Info:No_Info";
+                            string the_full_info = nas_information.Split(',')[j] + ":No_Info:No_Info:No_Info";
                             nas_info_list.Items.Add(the_full_info.Split(':')[0]);
 
                             nas_info_list.Items[nas_info_list.Items.Count - 1].SubItems.Add(the_full_info.Split(':')[1]);
