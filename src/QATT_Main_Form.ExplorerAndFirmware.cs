@@ -160,7 +160,7 @@ namespace GallaLio
                 {
                     // "*" is stripped from the displayed name to get the real file name on both
                     // sides.
-                    string fileName = AppDomain.CurrentDomain.BaseDirectory + put_scp_temp_file + root_ui.SelectedItems[i].Text.Replace("*", "");
+                    string fileName = AppDomain.CurrentDomain.BaseDirectory + scp_temp_folder + root_ui.SelectedItems[i].Text.Replace("*", "");
                     scp1.Get(here_now.Text + root_ui.SelectedItems[i].Text.Replace("*", ""), fileName);
                     FileToDrag[up] = fileName;
                     up++;

@@ -154,7 +154,7 @@ namespace GallaLio
     }
     private string local_temp_path(string remote_name)
     {
-      return this.put_scp_temp_file + Path.GetFileName(remote_name);
+      return this.scp_temp_folder + Path.GetFileName(remote_name);
     }
     private void disable_something()
     {

@@ -34,7 +34,7 @@ namespace GallaLio
 
         string back_ssh_cmd;
         string back_ssh_feeback;
-        string put_scp_temp_file = "Configs/temp/";
+        string scp_temp_folder = "Configs/temp/";
         string cgi_config;
         string pc_ip = "127.0.0.1";
         string old_percent;
@@ -106,9 +106,9 @@ namespace GallaLio
             label41.Text = cgi_really_file;
             load_icon();
             load_cgi_cmd_list();
-            if (!Directory.Exists(put_scp_temp_file))
+            if (!Directory.Exists(scp_temp_folder))
             {
-                Directory.CreateDirectory(put_scp_temp_file);
+                Directory.CreateDirectory(scp_temp_folder);
             }
             prepare_quick_menu();
             show_guide("Status : Disconnected (Please Log-in)");
